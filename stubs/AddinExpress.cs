@@ -17,7 +17,6 @@ namespace AddinExpress.MSO
 
     public interface IRibbonControl
     {
-        string Id { get; }
     }
 
     public delegate void ADXClick_EventHandler(object sender);
@@ -84,7 +83,7 @@ namespace AddinExpress.MSO
 
         public string Caption { get; set; }
         public List<ADXComponent> Controls { get; } = new List<ADXComponent>();
-        public int Image { get; set; } = -1;
+        public int Image { get; set; }
         public ImageList ImageList { get; set; }
         public Color ImageTransparentColor { get; set; }
         public int UpdateCounter { get; set; }
